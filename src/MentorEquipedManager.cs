@@ -17,6 +17,23 @@ public class MentorEquipedManager : MonoBehaviour
     const int LANG_KR = 2;
     const int LANG_JP = 3;
 
+    /// <summary>
+    /// Mentor player and coach indices. These are nested so that MentorManager here names the coach
+    /// enum rather than the recruitment class.
+    /// </summary>
+    enum MentorPlayer
+    {
+        Mentor_0, Mentor_1, Mentor_2, Mentor_3, Mentor_4, Mentor_5, Mentor_6, Mentor_7,
+        Mentor_8, Mentor_9, Mentor_10, Mentor_11, Mentor_12, Mentor_13, Mentor_14, Mentor_15,
+        Mentor_16, Mentor_17, Mentor_18, Mentor_19, Mentor_20, Mentor_21, Mentor_22, Mentor_23,
+        Mentor_24, Mentor_25, Mentor_26, Mentor_27, Mentor_28, Mentor_29, Mentor_30, Mentor_31,
+        Mentor_32, Mentor_33, Num
+    }
+    enum MentorManager
+    {
+        Mentor_0, Mentor_1, Mentor_2, Mentor_3, Mentor_4, Mentor_5, Num
+    }
+
     public MentorDataManager mentorDataMgr;
     public DataManager dataMgr;
     public SoundManager soundMgr;
@@ -2891,4 +2908,21 @@ public class MentorEquipedManager : MonoBehaviour
     {
         return equipedManagerData[2];
     }
+}
+
+/// <summary>
+/// One mentor player's bonus per training stat, in TrainManager's stat order.
+/// </summary>
+public class MentorPlayerData
+{
+    public int[] playerData = new int[8];
+}
+
+/// <summary>
+/// One coach's bonuses: [0] training count, [1] training exp %, [2] round pay %, [3] stamina
+/// recovery %.
+/// </summary>
+public class MentorManagerData
+{
+    public int[] managerData = new int[4];
 }
