@@ -65,6 +65,7 @@ namespace UnityEngine
             foreach (GameObject o in objects)
                 o.destroyed = true;
             objects = new List<GameObject>();
+            behaviours = null;
             routines.Clear();
             repeats.Clear();
 
@@ -189,9 +190,22 @@ namespace UnityEngine
             r.until = time + (wait != null ? wait.seconds : 0);
         }
 
+        static List<MonoBehaviour> behaviours;
+        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+
+        /// <summary>
+        /// Forgets the list of behaviours once a component is added.
+        /// </summary>
+        internal static void Changed()
+        {
+            behaviours = null;
+        }
+
         static List<MonoBehaviour> Behaviours()
         {
-            return objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            if (behaviours == null)
+                behaviours = objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            return behaviours;
         }
 
         /// <summary>
@@ -200,23 +214,24 @@ namespace UnityEngine
         /// </summary>
         internal static void Call(MonoBehaviour b, string method, params object[] args)
         {
-            for (Type t = b.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+            (Type, string, int) key = (b.GetType(), method, args.Length);
+            if (!methods.TryGetValue(key, out MethodInfo m))
             {
-                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (m != null && m.GetParameters().Length == args.Length)
-                {
-                    try
-                    {
-                        object result = m.Invoke(b, args);
-                        if (result is IEnumerator routine)
-                            StartCoroutine(b, routine);
-                    }
-                    catch (TargetInvocationException e)
-                    {
-                        ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                    }
-                    return;
-                }
+                for (Type t = b.GetType(); m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+                    m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                        .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+                methods[key] = m;
+            }
+            if (m == null)
+                return;
+            try
+            {
+                if (m.Invoke(b, args) is IEnumerator routine)
+                    StartCoroutine(b, routine);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
             }
         }
     }

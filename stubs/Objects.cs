@@ -53,6 +53,7 @@ namespace UnityEngine
         {
             T component = new T { gameObject = this };
             components.Add(component);
+            Engine.Changed();
             return component;
         }
 
