@@ -223,60 +223,67 @@ namespace GoogleMobileAds.Api
     }
 
     /// <summary>
-    /// A loaded video is watched to the end and rewarded once; then another has to be loaded.
+    /// An ad that is shown once loaded; then another has to be loaded.
     /// </summary>
-    public class RewardBasedVideoAd
+    public class Ad
     {
         bool loaded;
 
+        protected void Loaded()
+        {
+            loaded = true;
+        }
+
+        public bool IsLoaded()
+        {
+            return loaded;
+        }
+
+        protected bool Shown(string what)
+        {
+            if (!loaded)
+                return false;
+            loaded = false;
+            Engine.log.Add("ad AdMob " + what);
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// A shown video is watched to the end and rewarded once.
+    /// </summary>
+    public class RewardBasedVideoAd : Ad
+    {
         public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
 
         public event EventHandler<Reward> OnAdRewarded;
 
         public void LoadAd(AdRequest request, string adUnitId)
         {
-            loaded = true;
-        }
-
-        public bool IsLoaded()
-        {
-            return loaded;
+            Loaded();
         }
 
         public void Show()
         {
-            if (!loaded)
-                return;
-            loaded = false;
-            Engine.log.Add("ad AdMob rewarded video");
-            OnAdRewarded?.Invoke(this, new Reward { Type = "reward", Amount = 1 });
+            if (Shown("rewarded video"))
+                OnAdRewarded?.Invoke(this, new Reward { Type = "reward", Amount = 1 });
         }
     }
 
-    public class InterstitialAd
+    public class InterstitialAd : Ad
     {
-        bool loaded;
-
         public InterstitialAd(string adUnitId)
         {
         }
 
         public void LoadAd(AdRequest request)
         {
-            loaded = true;
-        }
-
-        public bool IsLoaded()
-        {
-            return loaded;
+            Loaded();
         }
 
         public void Show()
         {
-            if (!loaded)
-                return;
-            loaded = false;
-            Engine.log.Add("ad AdMob interstitial");
+            Shown("interstitial");
         }
     }
 }
