@@ -12,16 +12,6 @@ public class CareerTests : GameTest
     static readonly Color TeamColor4 = new Color(0.0f / 255.0f, 202.0f / 255.0f, 255.0f / 255.0f);
 
     /// <summary>
-    /// Equips coach 2 (round pay bonus 10% at level 1, 5% more a level) through the mentor room.
-    /// </summary>
-    static void EquipPayCoach(int level)
-    {
-        Do("MentorDataManager.SetMentorManagerLevel 2 " + level);
-        Do("MentorEquipedManager.ButtonMentorManagerInfo 2");
-        Do("click MentorEquipedManager.equipedManagerYesButton");
-    }
-
-    /// <summary>
     /// The app goes to the background and comes back after that many minutes, by the device clock.
     /// </summary>
     static void AwayAndResume(int minutes)
@@ -228,7 +218,7 @@ public class CareerTests : GameTest
         Do("RecordManager.OpenTrophy 3");
         Do("PracticeDataManager.SetDribbleNum 4");
         Do("MentorDataManager.SetMentorPlayerLevel 5 3");
-        EquipPayCoach(1);
+        EquipCoach(2, 1);
         Do("LifeDataManager.SetCostumeItem 6 1");
         Do("CostumeManager.EquipCostumeHair 3");
 
@@ -333,7 +323,7 @@ public class CareerTests : GameTest
         NewGameWithTeam(1);
         DataManager data = Get<DataManager>();
         Assert.Equal("5000", data.roundPayTxt.text);
-        EquipPayCoach(1);
+        EquipCoach(2, 1);
         Assert.Equal("5500", data.roundPayTxt.text);
 
         Do("DataManager.SetFameLevel 31");
@@ -441,7 +431,7 @@ public class CareerTests : GameTest
         NewGameWithTeam(1);
         Do("TeamDataManager.SetCurrentLeague " + league);
         if (coachLevel > 0)
-            EquipPayCoach(coachLevel);
+            EquipCoach(2, coachLevel);
         Do("DataManager.SetFameLevel " + level);
         Assert.Equal(pay, Get<DataManager>().roundPayTxt.text);
     }

@@ -67,6 +67,18 @@ public abstract class GameTest : IDisposable
     }
 
     /// <summary>
+    /// Owns the coach at that level and equips it through the mentor room; coach 2 adds 10% round
+    /// pay at level 1 and 5% more a level.
+    /// </summary>
+    protected static void EquipCoach(int index, int level)
+    {
+        Do($"MentorDataManager.SetMentorManagerLevel {index} {level}");
+        Do("MentorEquipedManager.ButtonMentorManagerInfo " + index);
+        Assert.True(Get<MentorEquipedManager>().managerEquipedPanel.activeSelf);
+        Do("click MentorEquipedManager.equipedManagerYesButton");
+    }
+
+    /// <summary>
     /// Quits and launches again with what was saved, then starts the saved game.
     /// </summary>
     protected void Relaunch()

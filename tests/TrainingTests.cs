@@ -53,14 +53,6 @@ public class TrainingTests : GameTest
         Do("click MentorEquipedManager.equipedPlayerYesButton");
     }
 
-    static void EquipCoach(int index, int level)
-    {
-        Do($"MentorDataManager.SetMentorManagerLevel {index} {level}");
-        Do("MentorEquipedManager.ButtonMentorManagerInfo " + index);
-        Assert.True(Get<MentorEquipedManager>().managerEquipedPanel.activeSelf);
-        Do("click MentorEquipedManager.equipedManagerYesButton");
-    }
-
     [Fact]
     public void Job10_Training()
     {
