@@ -132,7 +132,6 @@ namespace UnityEngine
                     Advance(r);
             }
             routines.RemoveAll(r => r.done);
-            Settle();
         }
 
         /// <summary>

@@ -21,29 +21,6 @@ public class CareerTests : GameTest
         Do("resume");
     }
 
-    /// <summary>
-    /// A new game at the team panel, after the four opening pages.
-    /// </summary>
-    static void ToTeamPanel(int language)
-    {
-        StartMain(language);
-        for (int i = 0; i < 4; i++)
-            Do("DataManager.ButtonNextScene");
-    }
-
-    /// <summary>
-    /// The app is quit, then launched again that many minutes later.
-    /// </summary>
-    static void AwayAndRelaunch(int minutes)
-    {
-        Engine.Quit();
-        PlayerPrefs.SetString("SaveTime", DateTime.Now.AddMinutes(-minutes).ToBinary().ToString());
-        PlayerPrefs.Save();
-        Program.Start();
-        Do("wait 1");
-        Do("TitleManager.ButtonStart");
-    }
-
     [Theory]
     [InlineData(1, "Warning!\nAll data will be initialized\nwhen the game is deleted.")]
     [InlineData(2, "주의하세요!\n게임 삭제시 모든 데이터가 초기화됩니다.")]
@@ -302,7 +279,7 @@ public class CareerTests : GameTest
     {
         NewGameWithTeam(1);
         if (relaunch)
-            AwayAndRelaunch(minutes);
+            Relaunch(() => PlayerPrefs.SetString("SaveTime", DateTime.Now.AddMinutes(-minutes).ToBinary().ToString()));
         else
             AwayAndResume(minutes);
 

@@ -53,13 +53,21 @@ public abstract class GameTest : IDisposable
     }
 
     /// <summary>
-    /// A new game up to a created team, where the tutorial starts.
+    /// A new game at the team panel, after the four opening pages.
     /// </summary>
-    protected static void NewGameWithTeam(int language = 1, string name = "Tigers")
+    protected static void ToTeamPanel(int language)
     {
         StartMain(language);
         for (int i = 0; i < 4; i++)
             Do("DataManager.ButtonNextScene");
+    }
+
+    /// <summary>
+    /// A new game up to a created team, where the tutorial starts.
+    /// </summary>
+    protected static void NewGameWithTeam(int language = 1, string name = "Tigers")
+    {
+        ToTeamPanel(language);
         Do("DataManager.ButtonSelectTeam 4");
         Do("type DataManager.teamNameInput " + name);
         Do("DataManager.EditTeamNameText");
@@ -79,11 +87,17 @@ public abstract class GameTest : IDisposable
     }
 
     /// <summary>
-    /// Quits and launches again with what was saved, then starts the saved game.
+    /// Quits and launches again with what was saved, then starts the saved game; away changes the
+    /// save while the game is closed, as the device clock would.
     /// </summary>
-    protected void Relaunch()
+    protected void Relaunch(Action away = null)
     {
         Engine.Quit();
+        if (away != null)
+        {
+            away();
+            PlayerPrefs.Save();
+        }
         PlayerPrefs.Open(prefsFile);
         Program.Start();
         Do("wait 1");
