@@ -10,6 +10,13 @@ public class LeagueManager : MonoBehaviour {
     public Text playerTeamNameTxt;
     public Image playerTeamColorImg;
 
+    // DataManager loads a saved team with GetTeamInfo(2), which leaves this row to be filled here.
+    void Start() {
+        if(PlayerPrefs.HasKey("PlayerTeamName")) {
+            SetTeamInfo();
+        }
+    }
+
     public void SetTeamInfo() {
         playerTeamNameTxt.text = dataMgr.GetTeamName();
         playerTeamColorImg.color = dataMgr.GetTeamColor();

@@ -359,11 +359,12 @@ public class MentorEquipedManager : MonoBehaviour
     }
     /// <summary>
     /// Opens the coach info panel. The equip action appears only for an unlocked coach while no
-    /// coach is equipped, which keeps the team to one coach.
+    /// coach is equipped, which keeps the team to one coach; unequipping is left to the slot view.
     /// </summary>
     public void ButtonMentorManagerInfo(int mIndex)
     {
         soundMgr.ContentsButtonSoundOn();
+        managerUnEquipedPanel.SetActive(false);
 
         int mLv = mentorDataMgr.GetMentorManagerLevel(mIndex);
 
@@ -488,7 +489,8 @@ public class MentorEquipedManager : MonoBehaviour
         for (int i = 0; i < 4; i++)
         {
             equipedManagerData[i] += managerDataArr[mIndex].managerData[i];
-            equipedManagerDataTxt[i].text = "+" + equipedManagerData[i].ToString();
+            // Same slot rule as SetEquipedMentorManager(1): slot 0 is a count, the others are %.
+            equipedManagerDataTxt[i].text = "+" + equipedManagerData[i].ToString() + (i == 0 ? "" : "%");
         }
         managerInfoPanel.SetActive(false);
 

@@ -215,6 +215,8 @@ public class CareerTests : GameTest
         Assert.Equal("9/15", data.trainExpTxt[0].text);
         Assert.Equal("Tigers", data.playerTeamTxt.text);
         Assert.Equal(TeamColor4, data.playerTeamLogo.color);
+        Assert.Equal("Tigers", Get<LeagueManager>().playerTeamNameTxt.text);
+        Assert.Equal(TeamColor4, Get<LeagueManager>().playerTeamColorImg.color);
         // 65 levels * 5000 in league 2 (x3), plus the coach's 10%.
         Assert.Equal("107B", data.roundPayTxt.text);
         Assert.False(data.cutScenePanel.activeSelf);

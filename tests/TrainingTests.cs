@@ -223,14 +223,16 @@ public class TrainingTests : GameTest
         Assert.False(team.playerInfoPanel.activeSelf);
 
         EquipCoach(2, 1);
-        Assert.StartsWith("+10", team.equipedManagerDataTxt[1].text);
-        Assert.StartsWith("+10", team.equipedManagerDataTxt[2].text);
+        Assert.Equal(new[] { "+0", "+10%", "+10%", "+0%" }, Texts(team.equipedManagerDataTxt));
         Assert.Equal(1, PlayerPrefs.GetInt("PlayerEquipedManagerNum"));
         Assert.Equal("5500", Get<DataManager>().roundPayTxt.text);
 
-        Do("MentorDataManager.SetMentorManagerLevel 0 1");
+        // The equipped coach's slot view offers unequip; another coach's panel then does not.
+        Do("click MentorEquipedManager.equipedManagerButtons[2]");
+        Do("MentorEquipedManager.ButtonMentorClose 2");
         Do("MentorEquipedManager.ButtonMentorManagerInfo 0");
         Assert.False(team.managerEquipedPanel.activeSelf);
+        Assert.False(team.managerUnEquipedPanel.activeSelf);
         Do("MentorEquipedManager.ButtonMentorClose 2");
         Assert.False(team.managerInfoPanel.activeSelf);
 
@@ -378,7 +380,13 @@ public class TrainingTests : GameTest
 
         Assert.Equal(notice != null, train.noticePanel.activeSelf);
         if (notice != null)
+        {
             Assert.Equal(notice, train.noticeTxt.text);
+            // A refused upgrade leaves the start at the cost the panel shows.
+            Do("DataManager.SetHealth " + train.trainRequiredHealthTxt.text);
+            Do("TrainManager.ButtonTrainStart");
+            Assert.Equal(0, Get<DataManager>().GetHealth());
+        }
         int upgraded = notice == null ? 1 : 0;
         Assert.Equal(ability + upgraded, PlayerPrefs.GetInt("PlayerTrainExerLevel_4"));
         Assert.Equal("Lv." + (ability + upgraded), train.trainExerLvTxt.text);
