@@ -36,6 +36,12 @@ public class AdmobManager : MonoBehaviour
         RequestInter();
     }
 
+    // RewardBasedVideoAd.Instance outlives the scene, so the handler leaves with this manager.
+    void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+    }
+
     //Reward Request
     void RequestRewardBasedVideo()
     {

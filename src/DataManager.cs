@@ -111,16 +111,15 @@ public class DataManager : MonoBehaviour {
 	private string				gold_str;
 
 	/// <summary>
-	/// The "OldUser" key is written only after NewGameData finishes. Deleting all prefs clears it,
-	/// so the next load starts a new game.
+	/// The "OldUser" key is written only once the first team is created (SetTeamInfo), so a game
+	/// left during the opening starts anew. Deleting all prefs clears it, so the next load starts a
+	/// new game.
 	/// </summary>
 	void Awake() {
 		if(PlayerPrefs.HasKey("OldUser")) {
 			OldGameData();
 		} else {
 			NewGameData();
-
-			PlayerPrefs.SetInt("OldUser", 1);
 		}
 
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
@@ -986,6 +985,7 @@ public class DataManager : MonoBehaviour {
 
 		PlayerPrefs.SetString("PlayerTeamName", playerTeamName);
 		PlayerPrefs.SetInt("PlayerTeamEmblem", num);
+		PlayerPrefs.SetInt("OldUser", 1);
 		
 		GetTeamInfo(1);
 		

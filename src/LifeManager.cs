@@ -156,10 +156,10 @@ public class LifeManager : MonoBehaviour {
 				ownShoppingItemTxt [i].SetActive (true);
 
 				// Shopping indices 5-14 are vehicles. Shopping index i maps to car button i - 5,
-				// so index 7 uses car button 2.
+				// so index 7 uses car button 2. The equipped car keeps its unequip button instead.
 				if (i >= 5) {
 					int tempNum = i - 5;
-					equipedCarButtons [tempNum].SetActive (true);
+					equipedCarButtons [tempNum].SetActive (!unEquipedCarButtons [tempNum].activeSelf);
 				}
 
 			} else {

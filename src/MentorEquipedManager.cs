@@ -163,6 +163,8 @@ public class MentorEquipedManager : MonoBehaviour
         {
             onPlayerSlotImg[i].SetActive(false);
             nonPlayerSlotImg[i].SetActive(true);
+            // Each equipped slot starts its idle animation again below.
+            CancelInvoke("ShowMentorAnim_" + i.ToString());
         }
 
         // With nothing equipped, every stat total shows "--" instead of a number.
@@ -220,7 +222,7 @@ public class MentorEquipedManager : MonoBehaviour
                     // ShowMentorAnim_ method name invoked below.
                     playerAnim[i] = playerCharacter[equipedIndex].GetComponent<Animator>();
                     // The method is looked up by name, so ShowMentorAnim_0/1/2 must keep these
-                    // exact names. The repeat interval is picked once, between 10 and 20 seconds.
+                    // exact names. The repeat interval is picked here, between 10 and 20 seconds.
                     InvokeRepeating("ShowMentorAnim_" + i.ToString(), 0, Random.Range(10f, 20f));
                 }
 
@@ -256,6 +258,8 @@ public class MentorEquipedManager : MonoBehaviour
         }
         onManagerSlotImg.SetActive(false);
         nonManagerSlotImg.SetActive(true);
+        CancelInvoke("ShowMentorManagerAnim_1");
+        CancelInvoke("ShowMentorManagerAnim_2");
 
         if (equipedManagerList.Count == 0)
         {
@@ -1319,10 +1323,10 @@ public class MentorEquipedManager : MonoBehaviour
             {
                 playerInfoNameTxt.text = "D.Silba";
                 playerInfoDetailTxt.text = "Premier League's best playmaker.\nNever seen this player losing his ball.";
-                playerInfoDataTitleTxt[0].text = "Shooting";
-                playerInfoDataTitleTxt[1].text = "Dribbling";
+                playerInfoDataTitleTxt[0].text = "Dribbling";
+                playerInfoDataTitleTxt[1].text = "Passing";
                 playerInfoDataTitleTxt[2].text = "Positioning";
-                playerInfoDataTitleTxt[3].text = "Vision";
+                playerInfoDataTitleTxt[3].text = "Set Piece";
             }
             else if (lang == LANG_KR)
             {

@@ -264,13 +264,13 @@ public class MentorManager : MonoBehaviour
                 else if (rIndex == 1)
                     rNum = 15;
                 else if (rIndex == 2)
-                    rNum = 18;
+                    rNum = 16;
             }
             else if (rate <= 20.0f) // 채광사 Hybrid 3개
             {
                 int rIndex = Random.Range(0, 3);
                 if (rIndex == 0)
-                    rNum = 16;
+                    rNum = 18;
                 else if (rIndex == 1)
                     rNum = 17;
                 else if (rIndex == 2)

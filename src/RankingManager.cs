@@ -100,6 +100,10 @@ public class RankingManager : MonoBehaviour
         LeaderboardCollection.Public,
         LeaderboardTimeSpan.AllTime,
         (data) => {
+            // Without a score of the player's on this board, or when the load fails, there is no
+            // rank to show, and the text keeps what it had.
+            if (data.PlayerScore == null)
+                return;
             if (lanNum == 1)
             {
                 // The suffix is chosen only for ranks 1 to 3, so ranks 11 to 13 end in "th" and
@@ -149,6 +153,8 @@ public class RankingManager : MonoBehaviour
         LeaderboardCollection.Public,
         LeaderboardTimeSpan.AllTime,
         (data) => {
+            if (data.PlayerScore == null)
+                return;
             if (lanNum == 1)
             {
                 if (data.PlayerScore.rank == 1)
@@ -195,6 +201,8 @@ public class RankingManager : MonoBehaviour
         LeaderboardCollection.Public,
         LeaderboardTimeSpan.AllTime,
         (data) => {
+            if (data.PlayerScore == null)
+                return;
             if (lanNum == 1)
             {
                 if (data.PlayerScore.rank == 1)
@@ -241,6 +249,8 @@ public class RankingManager : MonoBehaviour
         LeaderboardCollection.Public,
         LeaderboardTimeSpan.AllTime,
         (data) => {
+            if (data.PlayerScore == null)
+                return;
             if (lanNum == 1)
             {
                 if (data.PlayerScore.rank == 1)
@@ -287,6 +297,8 @@ public class RankingManager : MonoBehaviour
         LeaderboardCollection.Public,
         LeaderboardTimeSpan.AllTime,
         (data) => {
+            if (data.PlayerScore == null)
+                return;
             if (lanNum == 1)
             {
                 if (data.PlayerScore.rank == 1)

@@ -58,10 +58,13 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Drops the current scene, builds the named one and runs Awake on every behaviour.
+        /// Drops the current scene, with OnDestroy on its behaviours, builds the named one and runs
+        /// Awake on every behaviour.
         /// </summary>
         public static void LoadScene(string name)
         {
+            foreach (MonoBehaviour b in Behaviours())
+                Call(b, "OnDestroy");
             foreach (GameObject o in objects)
                 o.destroyed = true;
             objects = new List<GameObject>();
@@ -165,7 +168,9 @@ namespace UnityEngine
 
         internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body)
         {
-            if (owner.gameObject.destroyed || !owner.gameObject.activeInHierarchy)
+            if (owner.gameObject.destroyed)
+                throw new NullReferenceException(owner.GetType().Name + " has been destroyed");
+            if (!owner.gameObject.activeInHierarchy)
                 return;
             Routine r = new Routine { owner = owner, body = body };
             routines.Add(r);
@@ -175,6 +180,11 @@ namespace UnityEngine
         internal static void InvokeRepeating(MonoBehaviour owner, string method, float delay, float rate)
         {
             repeats.Add(new Repeat { owner = owner, method = method, next = time + delay, rate = rate });
+        }
+
+        internal static void CancelInvoke(MonoBehaviour owner, string method)
+        {
+            repeats.RemoveAll(r => r.owner == owner && r.method == method);
         }
 
         static void Advance(Routine r)

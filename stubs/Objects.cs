@@ -147,6 +147,11 @@ namespace UnityEngine
         {
             Engine.InvokeRepeating(this, methodName, time, repeatRate);
         }
+
+        public void CancelInvoke(string methodName)
+        {
+            Engine.CancelInvoke(this, methodName);
+        }
     }
 
     /// <summary>

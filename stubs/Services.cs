@@ -181,14 +181,13 @@ namespace GooglePlayGames
         }
 
         /// <summary>
-        /// Calls back with the player's own score and rank; without a score on the board there is
-        /// no call-back.
+        /// Calls back with the player's own score and rank, or with none while the player has no
+        /// score on the board.
         /// </summary>
         public void LoadScores(string leaderboardId, LeaderboardStart start, int rowCount, LeaderboardCollection collection, LeaderboardTimeSpan timeSpan, Action<LeaderboardScoreData> callback)
         {
             IScore own = Leaderboards.Scores(leaderboardId).FirstOrDefault(s => s.userID == Social.localUser.id);
-            if (own != null)
-                callback(new LeaderboardScoreData { PlayerScore = own });
+            callback(new LeaderboardScoreData { PlayerScore = own });
         }
 
         public void ShowLeaderboardUI()

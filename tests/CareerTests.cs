@@ -70,10 +70,14 @@ public class CareerTests : GameTest
         Assert.Equal("5", data.drinkTxt.text);
         Assert.Equal("5", data.goldenBallTxt.text);
         Assert.All(data.trainLevelTxt, t => Assert.Equal("Lv.1", t.text));
-        Assert.Equal(1, PlayerPrefs.GetInt("OldUser"));
         Assert.Equal("0", PlayerPrefs.GetString("PlayerGameMoney"));
         Assert.Equal(5, PlayerPrefs.GetInt("PlayerGoldenBall"));
 
+        // Left during the opening, before a team: the next launch opens the new game again.
+        Assert.False(PlayerPrefs.HasKey("OldUser"));
+        Do("DataManager.ButtonNextScene");
+        Relaunch();
+        data = Get<DataManager>();
         Assert.True(data.cutScenePanel.activeSelf);
         for (int page = 0; page < 4; page++)
         {
@@ -119,6 +123,7 @@ public class CareerTests : GameTest
         Assert.Equal("Tigers", data.teamTempTxt.text);
 
         Do("DataManager.ButtonCompleteTeamInfo");
+        Assert.Equal(1, PlayerPrefs.GetInt("OldUser"));
         Assert.Equal("Tigers", PlayerPrefs.GetString("PlayerTeamName"));
         Assert.Equal(4, PlayerPrefs.GetInt("PlayerTeamEmblem"));
         Assert.False(data.selectTeamPanel.activeSelf);

@@ -40,7 +40,7 @@ public class LifeTests : GameTest
     [Fact]
     public void Job15_Costumes()
     {
-        StartMain();
+        NewGameWithTeam();
         Do("DataManager.SetFameLevel 61");
         Do("DataManager.SetMoney 1000000");
         LifeManager life = Get<LifeManager>();
@@ -209,7 +209,7 @@ public class LifeTests : GameTest
     [Fact]
     public void Job16_GoodsAndCars()
     {
-        StartMain();
+        NewGameWithTeam();
         Do("DataManager.SetMoney 10000000");
         LifeManager life = Get<LifeManager>();
 
@@ -261,7 +261,7 @@ public class LifeTests : GameTest
     [Fact]
     public void Job17_Property()
     {
-        StartMain();
+        NewGameWithTeam();
         Do("DataManager.SetMoney 10000000");
         LifeManager life = Get<LifeManager>();
 
@@ -341,6 +341,8 @@ public class LifeTests : GameTest
         RankingManager ranking = Get<RankingManager>();
         Assert.True(Social.localUser.authenticated);
         Assert.Equal("3rd", ranking.fameRankTxt.text);
+        // No score of the player's on the other boards yet: no rank.
+        Assert.Equal("", ranking.wealthRankTxt.text);
 
         Do("DataManager.SetFameLevel 5");
         Do("DataManager.SetMoney 123456");
@@ -405,6 +407,13 @@ public class LifeTests : GameTest
         Assert.Equal("6", data.drinkTxt.text);
         Assert.Equal(6, PlayerPrefs.GetInt("PlayerDrink"));
         Assert.Equal(5, data.GetGoldenBall());
+
+        // After a reset the new game's manager alone takes the next video's reward.
+        Do("DataManager.ButtonAllDataReset");
+        StartMain();
+        Do("AdmobManager.ButtonAdmobRewarded 2");
+        Do("wait 1.5");
+        Assert.Equal(6, Get<DataManager>().GetGoldenBall());
     }
 
     /// <summary>
@@ -453,7 +462,7 @@ public class LifeTests : GameTest
     [Fact]
     public void Job21_Sound()
     {
-        StartMain();
+        NewGameWithTeam();
         SoundManager sound = Get<SoundManager>();
         Assert.False(sound.sfxAudioSource.mute);
         Assert.False(sound.bgmAudioSource.mute);
@@ -503,7 +512,7 @@ public class LifeTests : GameTest
     [Fact]
     public void Job22_RecordsAndTrophies()
     {
-        StartMain();
+        NewGameWithTeam();
         Do("RecordManager.SetRecordData 1 7");
         Do("RecordManager.OpenTrophy 3");
 
@@ -525,7 +534,7 @@ public class LifeTests : GameTest
     [Fact]
     public void Job23_LeagueTablesAndSeasons()
     {
-        StartMain();
+        NewGameWithTeam();
         Do("TeamDataManager.SetCurrentLeague 12");
         Do("TeamDataManager.SetCurrentRound 5");
         Do("TeamDataManager.SetTeamInfoData 11 9 4");
@@ -566,7 +575,7 @@ public class LifeTests : GameTest
     [InlineData(22, 16)]
     public void League_SizeByLeagueOnLoad(int league, int teams)
     {
-        StartMain();
+        NewGameWithTeam();
         Do("TeamDataManager.SetCurrentLeague " + league);
         Do("TeamDataManager.SetTeamInfoData " + (teams - 1) + " 1 7");
 

@@ -551,6 +551,11 @@ public class TrainingTests : GameTest
         Assert.Equal("5000", Get<DataManager>().roundPayTxt.text);
         Assert.All(team.equipedManagerDataTxt, t => Assert.Equal("--", t.text));
         Assert.Equal(0, PlayerPrefs.GetInt("PlayerEquipedManagerNum"));
+        // The unequipped characters no longer play their idle motions.
+        Do("wait 0.1");
+        Assert.Empty(team.playerCharacter[0].GetComponent<Animator>().FlagsOn);
+        Assert.Empty(team.playerCharacter[25].GetComponent<Animator>().FlagsOn);
+        Assert.Empty(team.managerCharacter[5].GetComponent<Animator>().FlagsOn);
 
         Do("TrainManager.ShowTrainInfo 0");
         Assert.Equal("+0 exp", Get<TrainManager>().trainBonusExpTxt.text);
