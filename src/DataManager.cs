@@ -504,7 +504,7 @@ public class DataManager : MonoBehaviour {
 
 		totalPay = 0;
 		roundPay = (5000 + ((fameLevel - 1) * 5000)) * (teamDataMgr.GetCurrentLeague() + 1);
-		bonusPay = (int)((float)roundPay / 100f * (float)tempEquipBonus);
+		bonusPay = (int)(roundPay / 100f * tempEquipBonus);
 		totalPay = roundPay + bonusPay;
 
 		roundPayTxt.text = ChangeNumber(totalPay);
@@ -513,8 +513,8 @@ public class DataManager : MonoBehaviour {
 	public void SetFameExp(int exp) {
 		fameCurExp = exp;
 
-		fameExpSlider.maxValue = (float)fameMaxExp;
-		fameExpSlider.value = (float)fameCurExp;
+		fameExpSlider.maxValue = fameMaxExp;
+		fameExpSlider.value = fameCurExp;
 		fameExpTxt.text 	= fameCurExp.ToString() + "/" + fameMaxExp.ToString();
 		
 		PlayerPrefs.SetInt("PlayerFameExp", fameCurExp);
@@ -542,8 +542,8 @@ public class DataManager : MonoBehaviour {
 	public void SetHealth(int pHealth) {
 		curHealth = pHealth;
 
-		healthSlider.maxValue = (float)maxHealth;
-		healthSlider.value = (float)curHealth;
+		healthSlider.maxValue = maxHealth;
+		healthSlider.value = curHealth;
 		healthTxt.text = curHealth.ToString() + "/" + maxHealth.ToString();
 
 		PlayerPrefs.SetInt("PlayerHealth", curHealth);
@@ -571,7 +571,7 @@ public class DataManager : MonoBehaviour {
 			if(lv <= 10) {
 				trainMaxExp[num] = 15 + ((trainLevel[num] - 1) * 25);
 			} else {
-				trainMaxExp[num] = (int)(10 * Mathf.Pow(1.05f, (float)trainLevel[num]) / 0.025f);
+				trainMaxExp[num] = (int)(10 * Mathf.Pow(1.05f, trainLevel[num]) / 0.025f);
 			}
 
 			trainLevelTxt[num].text = "Lv." + trainLevel[num].ToString();
@@ -610,24 +610,24 @@ public class DataManager : MonoBehaviour {
 		float tShootPower, tKeeperBlock, tDribbleSpeed, tPassPower, tAssistSuccess, tShootChance, tNormalChance;
 
 		if(tNum == 0) {
-			tShootPower = (float)tLv * 0.1f;
-			tKeeperBlock = 30f + ((float)(tLv - 1) * 0.4f);
+			tShootPower = tLv * 0.1f;
+			tKeeperBlock = 30f + ((tLv - 1) * 0.4f);
 
 			shootPowerTxt.text = tShootPower.ToString();
 			keeperBlockTxt.text = tKeeperBlock.ToString() + "%";
 		} else if(tNum == 1) {
-			tDribbleSpeed = (float)tLv * 0.1f;
+			tDribbleSpeed = tLv * 0.1f;
 
 			dribbleSpeedTxt.text = tDribbleSpeed.ToString();
 		} else if(tNum == 2) {
-			tPassPower = (float)tLv * 0.1f;
-			tAssistSuccess = 30f + ((float)(tLv - 1) * 0.4f);
+			tPassPower = tLv * 0.1f;
+			tAssistSuccess = 30f + ((tLv - 1) * 0.4f);
 
 			passPowerTxt.text = tPassPower.ToString();
 			assistSuccessTxt.text = tAssistSuccess.ToString() + "%";
 		} else if(tNum == 3) {
-			tShootChance = 20f + ((float)(tLv - 1) * 0.15f);
-			tNormalChance = 15f + ((float)(tLv - 1) * 0.15f);
+			tShootChance = 20f + ((tLv - 1) * 0.15f);
+			tNormalChance = 15f + ((tLv - 1) * 0.15f);
 
 			shootChanceTxt.text = tShootChance.ToString() + "%";
 			normalChanceTxt.text = tNormalChance.ToString() + "%";
@@ -654,13 +654,13 @@ public class DataManager : MonoBehaviour {
 				teamMaxNumTxt.text = tempTeamNum.ToString() + "人";
 			}
 		} else if(tNum == 5) {
-			float tSetPiecePower = (float)tLv * 0.1f;
-			float tEnemyBreakDown = 20f + ((float)(tLv - 1) * 0.3f);
+			float tSetPiecePower = tLv * 0.1f;
+			float tEnemyBreakDown = 20f + ((tLv - 1) * 0.3f);
 
 			setPiecePowerTxt.text = tSetPiecePower.ToString();
 			enemyBreakTxt.text = tEnemyBreakDown.ToString() + "%";
 		} else if(tNum == 6) {
-			float tDecreaseHealth = 20f - ((float)(tLv - 1) * 0.1f);
+			float tDecreaseHealth = 20f - ((tLv - 1) * 0.1f);
 
 			decreaseHealthTxt.text = "-" + tDecreaseHealth.ToString();
 		} else if(tNum == 7) {
@@ -684,8 +684,8 @@ public class DataManager : MonoBehaviour {
 			trainCurExp[num] = exp;
 
 			trainExpTxt[num].text 				= trainCurExp[num].ToString() + "/" + trainMaxExp[num].ToString();
-			trainExpSlider[num].maxValue 		= (float)trainMaxExp[num];
-			trainExpSlider[num].value 			= (float)trainCurExp[num];
+			trainExpSlider[num].maxValue 		= trainMaxExp[num];
+			trainExpSlider[num].value 			= trainCurExp[num];
 		} else if(GetTrainLevel(num) >= 150) {
 			trainExpTxt[num].text = string.Empty;
 		}
@@ -1170,7 +1170,7 @@ public class DataManager : MonoBehaviour {
 	{
 		int tempLan = PlayerPrefs.GetInt("GameLanguage");
 		
-		if (nCoin < (ulong)o_trillion)
+		if (nCoin < o_trillion)
 		{
 			h_millon_Money = (uint)(nCoin / h_million);
 			
@@ -1242,12 +1242,12 @@ public class DataManager : MonoBehaviour {
 				return gold_str;
 			}
 		} else {
-			o_trillion_Money = (uint)((ulong)nCoin / (ulong)o_trillion);
-			h_millon_money_long = (ulong)((ulong)nCoin % (ulong)o_trillion);
-			h_millon_money_long /= (ulong)h_million;
-			t_thousand_Money_long = (ulong)((ulong)nCoin % (ulong)o_trillion);
-			t_thousand_Money_long %= (ulong)h_million;
-			t_thousand_Money_long /= (ulong)t_thousand;
+			o_trillion_Money = (uint)(nCoin / o_trillion);
+			h_millon_money_long = nCoin % o_trillion;
+			h_millon_money_long /= h_million;
+			t_thousand_Money_long = nCoin % o_trillion;
+			t_thousand_Money_long %= h_million;
+			t_thousand_Money_long /= t_thousand;
 			
 			if (h_millon_money_long == 0 && t_thousand_Money_long == 0)
 			{

@@ -576,7 +576,7 @@ public class TrainManager : MonoBehaviour
         // 다음 능력치 레벨의 훈련 필요 체력
         int nextTrainHealth = 25 + (dataMgr.GetTrainExerLevel(selectedTrain)* 5);
         // 최대 체력의 85 %로 훈련 가능 범위를 결정
-        int availHealth = (int)((float)maxHealth * 0.85f);
+        int availHealth = (int)(maxHealth * 0.85f);
         // 영역 안 보다 크고 같을 때
         if(availHealth>= nextTrainHealth)
             return true;
