@@ -9,10 +9,10 @@ public class TeamController : MonoBehaviour {
     private GameObject goalPost;
     public bool canShoot;
 
-    SpriteRenderer[] tempArr;
+    SpriteRenderer[] childRenderers;
 
 	void Start () {
-        tempArr = GetComponentsInChildren<SpriteRenderer>();
+        childRenderers = GetComponentsInChildren<SpriteRenderer>();
         goalPost = GameObject.FindWithTag("GOAL");
         CheckDistancePosition();
     }
@@ -56,18 +56,18 @@ public class TeamController : MonoBehaviour {
 
         // Child order follows GetComponentsInChildren: index 0 is this object, 1 to 3 sit one
         // above, 4 one below, 5 two above, and any later ones keep their order.
-        for (int i = 0; i < tempArr.Length; i++) {
+        for (int i = 0; i < childRenderers.Length; i++) {
             if(i == 0) {
-                tempArr[i].sortingOrder = tempNum;
+                childRenderers[i].sortingOrder = tempNum;
             }
             else if(i < 4) {
-                tempArr[i].sortingOrder = tempNum + 1;
+                childRenderers[i].sortingOrder = tempNum + 1;
             }
             else if(i == 4) {
-                tempArr[i].sortingOrder = tempNum - 1;
+                childRenderers[i].sortingOrder = tempNum - 1;
             }
             else if(i == 5) {
-                tempArr[i].sortingOrder = tempNum + 2;
+                childRenderers[i].sortingOrder = tempNum + 2;
             }
         }
     }
