@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 9: title and language, the new game, the team, a continued game, the away bonus,
+/// Title and language, the new game, the team, a continued game, the away bonus,
 /// fame and round pay, the team change, the money display, review and reset.
 /// </summary>
 public class CareerTests : GameTest
@@ -25,7 +25,7 @@ public class CareerTests : GameTest
     [InlineData(1, "Warning!\nAll data will be initialized\nwhen the game is deleted.")]
     [InlineData(2, "주의하세요!\n게임 삭제시 모든 데이터가 초기화됩니다.")]
     [InlineData(3, "ご注意ください！\nゲームを削除すると、すべてのデータが初期化されます。")]
-    public void Job1_TitleAndLanguage(int language, string warning)
+    public void TitleAndLanguage(int language, string warning)
     {
         TitleManager title = Get<TitleManager>();
         Assert.True(title.languagePanel.activeSelf);
@@ -60,7 +60,7 @@ public class CareerTests : GameTest
     }
 
     [Fact]
-    public void Job2_NewGameAndOpening()
+    public void NewGameAndOpening()
     {
         StartMain(1);
         DataManager data = Get<DataManager>();
@@ -111,7 +111,7 @@ public class CareerTests : GameTest
     }
 
     [Fact]
-    public void Job3_TeamCreation()
+    public void TeamCreation()
     {
         ToTeamPanel(1);
         DataManager data = Get<DataManager>();
@@ -183,7 +183,7 @@ public class CareerTests : GameTest
     }
 
     [Fact]
-    public void Job4_ContinueSavedGame()
+    public void ContinueSavedGame()
     {
         NewGameWithTeam(1);
         Do("DataManager.SetFameLevel 65");
@@ -246,7 +246,7 @@ public class CareerTests : GameTest
     }
 
     [Fact]
-    public void Job5_AwayBonus()
+    public void AwayBonus()
     {
         NewGameWithTeam(1);
         Engine.log.Clear();
@@ -302,7 +302,7 @@ public class CareerTests : GameTest
     }
 
     [Fact]
-    public void Job6_FameTitleAndRoundPay()
+    public void FameTitleAndRoundPay()
     {
         NewGameWithTeam(1);
         DataManager data = Get<DataManager>();
@@ -421,7 +421,7 @@ public class CareerTests : GameTest
     }
 
     [Fact]
-    public void Job7_ChangeTeam()
+    public void ChangeTeam()
     {
         NewGameWithTeam(1);
         DataManager data = Get<DataManager>();
@@ -493,7 +493,7 @@ public class CareerTests : GameTest
     }
 
     [Fact]
-    public void Job8_MoneyDisplay()
+    public void MoneyDisplay()
     {
         StartMain(2);
         DataManager data = Get<DataManager>();
@@ -551,7 +551,7 @@ public class CareerTests : GameTest
     }
 
     [Fact]
-    public void Job9_ReviewAndReset()
+    public void ReviewAndReset()
     {
         NewGameWithTeam(1);
         DataManager data = Get<DataManager>();

@@ -5,7 +5,7 @@ using UnityEngine.SocialPlatforms;
 using Xunit;
 
 /// <summary>
-/// Jobs 15-24: the life shop (costumes, goods and cars, property, hobbies), ranking, ads, sound,
+/// The life shop (costumes, goods and cars, property, hobbies), ranking, ads, sound,
 /// records, league tables and the match players.
 /// </summary>
 public class LifeTests : GameTest
@@ -38,7 +38,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job15_Costumes()
+    public void Costumes()
     {
         NewGameWithTeam();
         Do("DataManager.SetFameLevel 61");
@@ -207,7 +207,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job16_GoodsAndCars()
+    public void GoodsAndCars()
     {
         NewGameWithTeam();
         Do("DataManager.SetMoney 10000000");
@@ -259,7 +259,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job17_Property()
+    public void Property()
     {
         NewGameWithTeam();
         Do("DataManager.SetMoney 10000000");
@@ -283,7 +283,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job18_Hobby()
+    public void Hobby()
     {
         StartMain();
         Do("DataManager.SetMoney 100000");
@@ -320,7 +320,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job19_Ranking()
+    public void Ranking()
     {
         // A score from an earlier session: shown once Start has signed in.
         Leaderboards.Post(FameBoard, "local", 1);
@@ -391,7 +391,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job20_Ads()
+    public void Ads()
     {
         StartMain();
         DataManager data = Get<DataManager>();
@@ -460,7 +460,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job21_Sound()
+    public void Sound()
     {
         NewGameWithTeam();
         SoundManager sound = Get<SoundManager>();
@@ -510,7 +510,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job22_RecordsAndTrophies()
+    public void RecordsAndTrophies()
     {
         NewGameWithTeam();
         Do("RecordManager.SetRecordData 1 7");
@@ -532,7 +532,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job23_LeagueTablesAndSeasons()
+    public void LeagueTablesAndSeasons()
     {
         NewGameWithTeam();
         Do("TeamDataManager.SetCurrentLeague 12");
@@ -588,7 +588,7 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void Job24_MatchPlayers()
+    public void MatchPlayers()
     {
         StartMain();
         Do("PracticeManager.ButtonSelectPractice 1");

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 10-14: training, training upgrade, practice, mentor recruitment and the mentor team.
+/// Training, training upgrade, practice, mentor recruitment and the mentor team.
 /// </summary>
 public class TrainingTests : GameTest
 {
@@ -54,7 +54,7 @@ public class TrainingTests : GameTest
     }
 
     [Fact]
-    public void Job10_Training()
+    public void Training()
     {
         NewGameWithTeam();
         Do("TutorialManager.OpenTuto 3");
@@ -98,7 +98,7 @@ public class TrainingTests : GameTest
     }
 
     [Fact]
-    public void Job11_TrainingUpgrade()
+    public void TrainingUpgrade()
     {
         NewGameWithTeam();
         TrainManager train = Get<TrainManager>();
@@ -118,7 +118,7 @@ public class TrainingTests : GameTest
     }
 
     [Fact]
-    public void Job12_Practice()
+    public void Practice()
     {
         NewGameWithTeam();
         PracticeManager practice = Get<PracticeManager>();
@@ -162,7 +162,7 @@ public class TrainingTests : GameTest
     }
 
     [Fact]
-    public void Job13_MentorRecruitment()
+    public void MentorRecruitment()
     {
         NewGameWithTeam();
         MentorManager mentor = Get<MentorManager>();
@@ -203,7 +203,7 @@ public class TrainingTests : GameTest
     }
 
     [Fact]
-    public void Job14_MentorTeam()
+    public void MentorTeam()
     {
         NewGameWithTeam();
         MentorEquipedManager team = Get<MentorEquipedManager>();
